@@ -67,6 +67,49 @@ public class GraniteTests : IDisposable
         return Find<DataGridView>(main, "audit_grid");
     }
 
+    DataGridViewRow AuditRow(int inventory_id)
+    {
+        return AuditGrid().Rows.Cast<DataGridViewRow>().Single(r => r.Cells["id"].Value.Equals(inventory_id));
+    }
+
+    static void DoubleClick(DataGridView grid, int row)
+    {
+        typeof(DataGridView).GetMethod("OnCellDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance)
+            .Invoke(grid, new object[] { new DataGridViewCellEventArgs(1, row) });
+    }
+
+    // Double-clicks the inventory row in the main window and runs act on the licence window it opens
+    void OpenLicenseWindow(int inventory_id, Action<LicenseManagementWindow> act)
+    {
+        DataGridView grid = AuditGrid();
+        Exception failure = null;
+        Timer timer = new Timer { Interval = 100 };
+        timer.Tick += (s, e) =>
+        {
+            LicenseManagementWindow window = Application.OpenForms.OfType<LicenseManagementWindow>().FirstOrDefault(f => f.Visible);
+            if (window == null) return;
+            timer.Stop();
+            try { act(window); }
+            catch (Exception ex) { failure = ex; }
+            if (window.Visible) window.Hide();
+        };
+        timer.Start();
+        DoubleClick(grid, AuditRow(inventory_id).Index);
+        timer.Stop();
+        if (failure != null) throw failure;
+    }
+
+    static void Select(LicenseManagementWindow window, int license_id)
+    {
+        DataGridView grid = Find<DataGridView>(window, "existing_data_grid");
+        grid.CurrentCell = grid.Rows.Cast<DataGridViewRow>().Single(r => r.Cells["id"].Value.Equals(license_id)).Cells[0];
+    }
+
+    static List<string> Column(LicenseManagementWindow window, string column)
+    {
+        return Find<DataGridView>(window, "existing_data_grid").Rows.Cast<DataGridViewRow>().Select(r => r.Cells[column].Value.ToString()).ToList();
+    }
+
     public void Dispose()
     {
         if (main == null) return;
@@ -82,5 +125,129 @@ public class GraniteTests : IDisposable
         List<string> machines = AuditGrid().Rows.Cast<DataGridViewRow>().Select(r => r.Cells["machine_name"].Value.ToString()).ToList();
         Assert.Contains("pc-one-" + soft, machines);
         Assert.Contains("pc-two-" + soft, machines);
+    }
+
+    [Fact]
+    public void Double_click_opens_the_licence_window_for_that_entry()
+    {
+        int entry = AddInventory("pc-a");
+        AddLicense("retail");
+        AddLicense("retail", name: "other-" + soft, id: soft_id + 1);
+        OpenLicenseWindow(entry, window =>
+        {
+            Assert.Equal("License pc-a-" + soft + " 1.0 license", window.Text);
+            Assert.Equal(new[] { soft }, Column(window, "software_name"));
+            List<string> contracts = Find<ComboBox>(window, "contract_comboBox").Items.Cast<string>().ToList();
+            Assert.Contains("oem", contracts);
+            Assert.Equal(Convert.ToInt32(Sql("SELECT COUNT(*) FROM license_contract_type")), contracts.Count);
+        });
+        Assert.Empty(messages);
+    }
+
+    [Fact]
+    public void Current_software_filter_switches_between_all_and_this_software()
+    {
+        int entry = AddInventory("pc-a");
+        AddLicense("retail");
+        AddLicense("retail", name: "other-" + soft, id: soft_id + 1);
+        OpenLicenseWindow(entry, window =>
+        {
+            CheckBox filter = Find<CheckBox>(window, "filter_checkBox");
+            filter.Checked = false;
+            Assert.Equal(Convert.ToInt32(Sql("SELECT COUNT(*) FROM license")), Column(window, "id").Count);
+            Assert.Contains("other-" + soft, Column(window, "software_name"));
+            filter.Checked = true;
+            Assert.Equal(new[] { soft }, Column(window, "software_name"));
+        });
+    }
+
+    [Fact]
+    public void New_licence_is_inserted_with_the_entry_software()
+    {
+        int entry = AddInventory("pc-a");
+        OpenLicenseWindow(entry, window =>
+        {
+            Find<ComboBox>(window, "contract_comboBox").SelectedItem = "oem";
+            Find<NumericUpDown>(window, "slots_numericUpDown1").Value = 3;
+            Find<CheckBox>(window, "hasExpirationDateCheckbox").Checked = true;
+            Assert.True(Find<DateTimePicker>(window, "expiration_dateTimePicker").Enabled);
+            Find<DateTimePicker>(window, "expiration_dateTimePicker").Value = new DateTime(2030, 6, 1, 12, 30, 0);
+            Find<TextBox>(window, "key_textBox").Text = "KEY-1";
+            Find<TextBox>(window, "comment_textBox").Text = "bought in June";
+            Find<Button>(window, "ok_new_button").PerformClick();
+            Find<ComboBox>(window, "contract_comboBox").SelectedItem = "retail";
+            Find<CheckBox>(window, "hasExpirationDateCheckbox").Checked = false;
+            Find<Button>(window, "ok_new_button").PerformClick();
+            Assert.Equal(new[] { "oem", "retail" }, Column(window, "contract_type"));
+        });
+        Assert.Empty(messages);
+        Assert.Equal(soft_id + "|1.0|Acme|oem|2030-06-01 12:30:00|pc-a|KEY-1|3|bought in June", Sql("SELECT CONCAT_WS('|', software_id, version, vendor, contract_type, expiration_date, oem_machine, license_key, nb_slots, comments) FROM license WHERE software_name = '" + soft + "' AND contract_type = 'oem'"));
+        Assert.Equal("NULL||1", Sql("SELECT CONCAT(IFNULL(expiration_date, 'NULL'), '|', oem_machine, '|', COUNT(*)) FROM license WHERE software_name = '" + soft + "' AND contract_type = 'retail'"));
+    }
+
+    [Fact]
+    public void Assigning_a_licence_updates_the_inventory_and_the_audit_grid()
+    {
+        int entry = AddInventory("pc-a");
+        int license = AddLicense("oem", "pc-a");
+        OpenLicenseWindow(entry, window =>
+        {
+            Select(window, license);
+            Find<Button>(window, "ok_existing_button").PerformClick();
+            Assert.False(window.Visible);
+        });
+        Assert.Empty(messages);
+        Assert.Equal(license, Sql("SELECT license_id FROM inventory WHERE id = " + entry));
+        Assert.Equal(license, AuditRow(entry).Cells["license_id"].Value);
+    }
+
+    [Fact]
+    public void Assigning_is_refused_without_a_licence_or_for_another_oem_machine()
+    {
+        int entry = AddInventory("pc-a");
+        OpenLicenseWindow(entry, window => Find<Button>(window, "ok_existing_button").PerformClick());
+        Assert.Equal(new[] { "An existing license must be selected" }, messages);
+
+        int license = AddLicense("oem", "pc-b");
+        OpenLicenseWindow(entry, window =>
+        {
+            Select(window, license);
+            Find<Button>(window, "ok_existing_button").PerformClick();
+            Assert.True(window.Visible);
+        });
+        Assert.Contains("WRONG OEM MACHINE", messages[1]);
+        Assert.Equal(DBNull.Value, Sql("SELECT license_id FROM inventory WHERE id = " + entry));
+    }
+
+    [Fact]
+    public void Double_clicked_licence_of_other_software_or_without_free_slot_warns_and_still_assigns()
+    {
+        int license = AddLicense("retail", nb_slots: 1, name: "other-" + soft, id: soft_id + 1);
+        AddInventory("pc-b", license);
+        int entry = AddInventory("pc-a");
+        OpenLicenseWindow(entry, window =>
+        {
+            Find<CheckBox>(window, "filter_checkBox").Checked = false;
+            Select(window, license);
+            DoubleClick(Find<DataGridView>(window, "existing_data_grid"), Find<DataGridView>(window, "existing_data_grid").CurrentRow.Index);
+        });
+        Assert.Equal(2, messages.Count);
+        Assert.Contains("WRONG LICENSE", messages[0]);
+        Assert.Contains("TOO MANY", messages[1]);
+        Assert.Equal(license, Sql("SELECT license_id FROM inventory WHERE id = " + entry));
+    }
+
+    [Fact]
+    public void Cancel_hides_the_window_and_changes_nothing()
+    {
+        int entry = AddInventory("pc-a");
+        AddLicense("retail");
+        OpenLicenseWindow(entry, window =>
+        {
+            Find<Button>(window, "cancel_button").PerformClick();
+            Assert.False(window.Visible);
+        });
+        Assert.Equal(DBNull.Value, Sql("SELECT license_id FROM inventory WHERE id = " + entry));
+        Assert.Equal(1L, Sql("SELECT COUNT(*) FROM license WHERE software_name = '" + soft + "'"));
     }
 }

@@ -45,6 +45,7 @@ namespace WindowsFormsApplication1
             this.audit_grid.ReadOnly = true;
             this.audit_grid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.audit_grid.TabIndex = 0;
+            this.audit_grid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.audit_grid_CellDoubleClick);
             // 
             // MainWindow
             // 

@@ -58,5 +58,21 @@ namespace WindowsFormsApplication1
         {
             Bind(ref audit_grid, ref audit_data_table, "SELECT *", "inventory", "", false);
         }
+
+        private void audit_grid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
+        {
+            if (e.RowIndex < 0)
+            {
+                return;
+            }
+            DataGridViewCellCollection cells = audit_grid.Rows[e.RowIndex].Cells;
+            using (LicenseManagementWindow license_window = new LicenseManagementWindow(this))
+            {
+                license_window.populateLicenseData(cells["software_name"].Value.ToString(), cells["version"].Value.ToString(),
+                    cells["vendor"].Value.ToString(), cells["machine_name"].Value.ToString(), cells["license_id"].Value.ToString(),
+                    cells["software_id"].Value.ToString(), cells["machine_id"].Value.ToString(), cells["id"].Value.ToString());
+                license_window.ShowDialog(this);
+            }
+        }
     }
 }
