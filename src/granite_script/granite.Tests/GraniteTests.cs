@@ -8,7 +8,7 @@ using MySql.Data.MySqlClient;
 using WindowsFormsApplication1;
 using Xunit;
 
-// Drives the real windows against the MariaDB of granite.ini; each test works on rows it adds itself.
+// Drives the real windows against the MariaDB of granite.ini; each test works on rows it adds itself, and deletes them.
 public class GraniteTests : IDisposable
 {
     static readonly Random random = new Random();
@@ -112,6 +112,7 @@ public class GraniteTests : IDisposable
 
     public void Dispose()
     {
+        Sql("DELETE FROM inventory WHERE software_name = '" + soft + "'; DELETE FROM license WHERE software_name IN ('" + soft + "', 'other-" + soft + "')");
         if (main == null) return;
         box_closer.Dispose();
         main.Dispose();
