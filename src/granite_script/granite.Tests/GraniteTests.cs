@@ -143,6 +143,11 @@ public class GraniteTests : IDisposable
             Assert.Equal(Convert.ToInt32(Sql("SELECT COUNT(*) FROM license_contract_type")), contracts.Count);
         });
         Assert.Empty(messages);
+
+        // With fewer than three contract types the window still opens, on the last one
+        Sql("DELETE FROM license_contract_type WHERE contract_type = 'volume'");
+        try { OpenLicenseWindow(entry, window => Assert.Equal("retail", Find<ComboBox>(window, "contract_comboBox").SelectedItem)); }
+        finally { Sql("INSERT IGNORE INTO license_contract_type VALUES ('volume')"); }
     }
 
     [Fact]
@@ -218,6 +223,17 @@ public class GraniteTests : IDisposable
         });
         Assert.Contains("WRONG OEM MACHINE", messages[1]);
         Assert.Equal(DBNull.Value, Sql("SELECT license_id FROM inventory WHERE id = " + entry));
+
+        // Sorted by oem_machine, the message still names the selected licence's machine
+        AddLicense("oem", "pc-c");
+        OpenLicenseWindow(entry, window =>
+        {
+            DataGridView grid = Find<DataGridView>(window, "existing_data_grid");
+            grid.Sort(grid.Columns["oem_machine"], System.ComponentModel.ListSortDirection.Descending);
+            Select(window, license);
+            Find<Button>(window, "ok_existing_button").PerformClick();
+        });
+        Assert.Contains("machine pc-b is not", messages[2]);
     }
 
     [Fact]

@@ -98,7 +98,7 @@ namespace WindowsFormsApplication1
                 MessageBox.Show(ex.ToString());
             }
             con.Close();
-            contract_comboBox.SelectedIndex = 2;
+            contract_comboBox.SelectedIndex = Math.Min(2, contract_comboBox.Items.Count - 1);
         }
 
 
@@ -129,12 +129,12 @@ namespace WindowsFormsApplication1
             try
             {
                 con.Open();
-                string license_id = existing_data_grid.SelectedCells[0].Value.ToString();
-                string nb_slot = existing_data_grid.SelectedCells[9].Value.ToString();
-                string soft_id = existing_data_grid.SelectedCells[1].Value.ToString();
-                string soft_name = existing_data_grid.SelectedCells[2].Value.ToString();
-                string soft_version = existing_data_grid.SelectedCells[3].Value.ToString();
-                string machine_num = existing_data_grid.SelectedCells[7].Value.ToString(); 
+                string license_id = existing_data_grid.SelectedRows[0].Cells[0].Value.ToString();
+                string nb_slot = existing_data_grid.SelectedRows[0].Cells[9].Value.ToString();
+                string soft_id = existing_data_grid.SelectedRows[0].Cells[1].Value.ToString();
+                string soft_name = existing_data_grid.SelectedRows[0].Cells[2].Value.ToString();
+                string soft_version = existing_data_grid.SelectedRows[0].Cells[3].Value.ToString();
+                string machine_num = existing_data_grid.SelectedRows[0].Cells[7].Value.ToString(); 
                 nb_slots_available = int.Parse(nb_slot);
                 VerifyNbSlots(license_id, ref nb_slots_used);
 
@@ -224,7 +224,7 @@ namespace WindowsFormsApplication1
                 }
                 else
                 {
-                    string oem_machine_name = existing_data_table.Rows[existing_data_grid.SelectedRows[0].Index].ItemArray.GetValue(7).ToString();
+                    string oem_machine_name = existing_data_grid.SelectedRows[0].Cells[7].Value.ToString();
                     MessageBox.Show("ERROR : WRONG OEM MACHINE " +
                      "\n\rInventory entry '"+inventory_id+"' : machine " + oem_machine_name + " is not the OEM machine for license '" +
                         licenseid+"'\n\rrelated to software ID '"+software_id+"' ("+software+", "+software_version+") on machine " + machine_num);
