@@ -224,7 +224,7 @@ namespace WindowsFormsApplication1
                 }
                 else
                 {
-                    string oem_machine_name = existing_data_grid.SelectedRows[0].Cells[7].Value.ToString();
+                    string oem_machine_name = oem_machine;
                     MessageBox.Show("ERROR : WRONG OEM MACHINE " +
                      "\n\rInventory entry '"+inventory_id+"' : machine " + oem_machine_name + " is not the OEM machine for license '" +
                         licenseid+"'\n\rrelated to software ID '"+software_id+"' ("+software+", "+software_version+") on machine " + machine_num);
