@@ -81,7 +81,7 @@ namespace WindowsFormsApplication1
             this.existing_data_grid.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.existing_data_grid.Size = new System.Drawing.Size(493, 187);
             this.existing_data_grid.TabIndex = 1;
-            this.existing_data_grid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.existing_data_grid_CellContentDoubleClick);
+            this.existing_data_grid.CellDoubleClick += new System.Windows.Forms.DataGridViewCellEventHandler(this.existing_data_grid_CellDoubleClick);
             this.existing_data_grid.MouseLeave += new System.EventHandler(this.existing_data_grid_MouseLeave);
             this.existing_data_grid.MouseMove += new System.Windows.Forms.MouseEventHandler(this.existing_data_grid_MouseMove);
             // 
@@ -295,7 +295,7 @@ namespace WindowsFormsApplication1
             this.MinimumSize = new System.Drawing.Size(533, 514);
             this.Name = "LicenseManagementWindow";
             this.Text = "Form2";
-            this.Load += new System.EventHandler(this.Form2_Load);
+            this.Load += new System.EventHandler(this.LicenseManagementWindow_Load);
             ((System.ComponentModel.ISupportInitialize)(this.existing_data_grid)).EndInit();
             this.panel1.ResumeLayout(false);
             this.panel1.PerformLayout();

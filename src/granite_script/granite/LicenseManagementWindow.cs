@@ -18,11 +18,11 @@ namespace WindowsFormsApplication1
         private string machine_id;
         private string inventory_id;
         private DataTable existing_data_table = new DataTable();
-        private MainWindow form11;
+        private MainWindow main_window;
 
-        public LicenseManagementWindow(MainWindow form1)
+        public LicenseManagementWindow(MainWindow main_window)
         {
-            form11 = form1;
+            this.main_window = main_window;
 
             InitializeComponent(); 
             
@@ -45,16 +45,16 @@ namespace WindowsFormsApplication1
 
         private void bind(string where = "")
         {
-            form11.Bind(ref existing_data_grid, ref existing_data_table, "SELECT *", "license", where, true);
+            main_window.Bind(ref existing_data_grid, ref existing_data_table, "SELECT *", "license", where, true);
         }
 
         private void ActualiseAuditGrid()
         {
-            form11.apply_audit_filters();
+            main_window.apply_audit_filters();
         }
 
 
-        private void Form2_Load(object sender, EventArgs e)
+        private void LicenseManagementWindow_Load(object sender, EventArgs e)
         {
             bind("");
             filter_checkBox.Checked = false;
@@ -73,7 +73,7 @@ namespace WindowsFormsApplication1
             contract_comboBox.Items.Clear();
 
             //Database access
-            String connectionstring = form11.iniFile.IniReadValue("softwareauditdatabase", "connectionstring");
+            String connectionstring = main_window.iniFile.IniReadValue("softwareauditdatabase", "connectionstring");
             MySqlConnection con = new MySqlConnection(connectionstring);
             
             try
@@ -83,15 +83,15 @@ namespace WindowsFormsApplication1
                 //Read from from contract table
                 String sqlselect = "SELECT * FROM license_contract_type;";
                 MySqlCommand selectsh = new MySqlCommand(sqlselect, con);
-                MySqlDataReader reader2 = selectsh.ExecuteReader();
+                MySqlDataReader reader = selectsh.ExecuteReader();
 
-                while (reader2.Read())
+                while (reader.Read())
                 {
-                    sqlselect = reader2[0].ToString();
+                    sqlselect = reader[0].ToString();
                     contract_comboBox.Items.Add(sqlselect);
 
                 }
-                reader2.Close();
+                reader.Close();
             }
             catch (Exception ex)
             {
@@ -122,7 +122,7 @@ namespace WindowsFormsApplication1
             int nb_slots_available;
             
             //Database access
-            String connectionstring = form11.iniFile.IniReadValue("softwareauditdatabase", "connectionstring");
+            String connectionstring = main_window.iniFile.IniReadValue("softwareauditdatabase", "connectionstring");
             MySqlConnection con = new MySqlConnection(connectionstring);
 
             //Create request string
@@ -177,7 +177,7 @@ namespace WindowsFormsApplication1
         internal void VerifyNbSlots(string license_id, ref int utilised_slots)
         {
             //Database access
-            String connectionstring = form11.iniFile.IniReadValue("softwareauditdatabase", "connectionstring");
+            String connectionstring = main_window.iniFile.IniReadValue("softwareauditdatabase", "connectionstring");
             MySqlConnection con = new MySqlConnection(connectionstring);
 
             try
@@ -232,7 +232,7 @@ namespace WindowsFormsApplication1
             }
         }
 
-        private void existing_data_grid_CellContentDoubleClick(object sender, DataGridViewCellEventArgs e)
+        private void existing_data_grid_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
             this.ok_existing_button_Click(sender, e);
         }
@@ -285,7 +285,7 @@ namespace WindowsFormsApplication1
         {
             int ret;
             //Database access
-            String connectionstring = form11.iniFile.IniReadValue("softwareauditdatabase", "connectionstring");
+            String connectionstring = main_window.iniFile.IniReadValue("softwareauditdatabase", "connectionstring");
             MySqlConnection con = new MySqlConnection(connectionstring);
 
             try
