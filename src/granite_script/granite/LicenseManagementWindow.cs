@@ -1,7 +1,5 @@
 using System;
-using System.ComponentModel;
 using System.Data;
-using System.Linq;
 using System.Windows.Forms;
 using MySql.Data.MySqlClient;
 
@@ -80,15 +78,14 @@ namespace WindowsFormsApplication1
             {
                 con.Open();
 
-                //Read from from contract table
+                //Read from contract table
                 String sqlselect = "SELECT * FROM license_contract_type;";
                 MySqlCommand selectsh = new MySqlCommand(sqlselect, con);
                 MySqlDataReader reader = selectsh.ExecuteReader();
 
                 while (reader.Read())
                 {
-                    sqlselect = reader[0].ToString();
-                    contract_comboBox.Items.Add(sqlselect);
+                    contract_comboBox.Items.Add(reader[0].ToString());
 
                 }
                 reader.Close();
@@ -192,8 +189,7 @@ namespace WindowsFormsApplication1
 
                 while (reader_slot.Read())
                 {
-                    sqlselect = reader_slot[0].ToString();
-                    utilised_slots = int.Parse(sqlselect);
+                    utilised_slots = int.Parse(reader_slot[0].ToString());
                 }
 
                 reader_slot.Close();
@@ -208,26 +204,24 @@ namespace WindowsFormsApplication1
         private void ok_existing_button_Click(object sender, EventArgs e)
         {
             int ret_update = -1;
-            string machine_num = machine;
             
-            if (existing_data_grid.SelectedRows.Count.Equals(0))
+            if (existing_data_grid.SelectedRows.Count == 0)
             {
                 MessageBox.Show("An existing license must be selected");
             }
             else
             {
                 string oem_machine = existing_data_grid.CurrentRow.Cells["oem_machine"].Value.ToString();
-                if ((oem_machine == "") || (machine_num == oem_machine))
+                if ((oem_machine == "") || (machine == oem_machine))
                 {
                     update_inventory(ref ret_update);
                     if (ret_update == 0) { ActualiseAuditGrid(); this.Hide(); }
                 }
                 else
                 {
-                    string oem_machine_name = oem_machine;
                     MessageBox.Show("ERROR : WRONG OEM MACHINE " +
-                     "\n\rInventory entry '"+inventory_id+"' : machine " + oem_machine_name + " is not the OEM machine for license '" +
-                        licenseid+"'\n\rrelated to software ID '"+software_id+"' ("+software+", "+software_version+") on machine " + machine_num);
+                     "\n\rInventory entry '"+inventory_id+"' : machine " + oem_machine + " is not the OEM machine for license '" +
+                        licenseid+"'\n\rrelated to software ID '"+software_id+"' ("+software+", "+software_version+") on machine " + machine);
                 }
             }
         }
@@ -245,16 +239,14 @@ namespace WindowsFormsApplication1
             string expir_date = null;
             if (hasExpirationDateCheckbox.Checked)
             {
-                expir_date = expiration_dateTimePicker.Text.ToString();
+                expir_date = expiration_dateTimePicker.Text;
             }
-            string license_key = key_textBox.Text.ToString();
-            string license_comments = comment_textBox.Text.ToString();
-            string name_machine;
+            string license_key = key_textBox.Text;
+            string license_comments = comment_textBox.Text;
 
             if (contract == "oem")
             {
-                name_machine = machine;
-                ret_new_license = update_license(contract, nb_slots, expir_date, license_key, license_comments, name_machine);
+                ret_new_license = update_license(contract, nb_slots, expir_date, license_key, license_comments, machine);
             }
             else
             {
@@ -289,22 +281,16 @@ namespace WindowsFormsApplication1
             MySqlConnection con = new MySqlConnection(connectionstring);
 
             try
-            {   
-                
-                string soft_name = software;
-                string soft_version = software_version;
-                string soft_vendor = software_vendor;
-                string soft_id = software_id;
-                
+            {
                 con.Open();
 
                 string sqlstring = "INSERT INTO license (software_id, software_name, version, vendor, contract_type, expiration_date, oem_machine, license_key, nb_slots, comments)" +
                     "VALUE (@software_id,@software_name,@version,@vendor,@contract_type,@expiration_date,@oem_machine,@license_key,@nb_slots,@comments)";
                 MySqlCommand updatesh = new MySqlCommand(sqlstring, con);
-                updatesh.Parameters.AddWithValue("@software_id", soft_id);
-                updatesh.Parameters.AddWithValue("@software_name", soft_name);
-                updatesh.Parameters.AddWithValue("@version", soft_version);
-                updatesh.Parameters.AddWithValue("@vendor", soft_vendor);
+                updatesh.Parameters.AddWithValue("@software_id", software_id);
+                updatesh.Parameters.AddWithValue("@software_name", software);
+                updatesh.Parameters.AddWithValue("@version", software_version);
+                updatesh.Parameters.AddWithValue("@vendor", software_vendor);
                 updatesh.Parameters.AddWithValue("@contract_type", contract);
                 updatesh.Parameters.AddWithValue("@expiration_date", date != null ? (object)date : DBNull.Value);
                 updatesh.Parameters.AddWithValue("@oem_machine", name);
