@@ -126,12 +126,12 @@ namespace WindowsFormsApplication1
             try
             {
                 con.Open();
-                string license_id = existing_data_grid.SelectedRows[0].Cells[0].Value.ToString();
-                string nb_slot = existing_data_grid.SelectedRows[0].Cells[9].Value.ToString();
-                string soft_id = existing_data_grid.SelectedRows[0].Cells[1].Value.ToString();
-                string soft_name = existing_data_grid.SelectedRows[0].Cells[2].Value.ToString();
-                string soft_version = existing_data_grid.SelectedRows[0].Cells[3].Value.ToString();
-                string machine_num = existing_data_grid.SelectedRows[0].Cells[7].Value.ToString(); 
+                string license_id = existing_data_grid.SelectedRows[0].Cells["id"].Value.ToString();
+                string nb_slot = existing_data_grid.SelectedRows[0].Cells["nb_slots"].Value.ToString();
+                string soft_id = existing_data_grid.SelectedRows[0].Cells["software_id"].Value.ToString();
+                string soft_name = existing_data_grid.SelectedRows[0].Cells["software_name"].Value.ToString();
+                string soft_version = existing_data_grid.SelectedRows[0].Cells["version"].Value.ToString();
+                string oem_machine = existing_data_grid.SelectedRows[0].Cells["oem_machine"].Value.ToString(); 
                 nb_slots_available = int.Parse(nb_slot);
                 VerifyNbSlots(license_id, ref nb_slots_used);
 
@@ -139,13 +139,13 @@ namespace WindowsFormsApplication1
                 {
                     MessageBox.Show("WARNING : WRONG LICENSE " +
                     "\n\rInventory entry '"+inventory_id+"' : software ID '"+software_id+"' ("+software+" version : "+software_version+
-                    "\n\ris not the same as software associated to license '"+license_id+"' related to software ID '"+soft_id+"' ("+soft_name+" version : "+soft_version+") on machine "+machine_num);
+                    "\n\ris not the same as software associated to license '"+license_id+"' related to software ID '"+soft_id+"' ("+soft_name+" version : "+soft_version+") on machine "+oem_machine);
                 }
                 if ((soft_id != software_id) && (soft_name == software))
                 {
                     MessageBox.Show(" WARNING : SOFTWARE" +
                         "\n\rInventory entry '"+inventory_id+"' : software ID '"+software_id+"' ("+software+" version : "+software_version +
-                        "\n\ris not exactly the same as software associated to license '"+license_id+"' related to software ID '"+soft_id+"' ("+soft_name+" version : "+soft_version+") on machine " + machine_num);
+                        "\n\ris not exactly the same as software associated to license '"+license_id+"' related to software ID '"+soft_id+"' ("+soft_name+" version : "+soft_version+") on machine " + oem_machine);
                 }
                 if (nb_slots_used >= nb_slots_available)
                 {

@@ -5,7 +5,6 @@ CREATE TABLE IF NOT EXISTS license_contract_type (
 );
 INSERT IGNORE INTO license_contract_type VALUES ('oem'), ('retail'), ('volume');
 
--- Column order matters: the licence window reads the selected row by index
 CREATE TABLE IF NOT EXISTS license (
   id INT AUTO_INCREMENT PRIMARY KEY,
   software_id INT NOT NULL,
