@@ -264,6 +264,7 @@ public class GraniteTests : IDisposable
             Find<Button>(window, "cancel_button").PerformClick();
             Assert.False(window.Visible);
         });
+        Assert.True(main.Enabled);
         Assert.Equal(DBNull.Value, Sql("SELECT license_id FROM inventory WHERE id = " + entry));
         Assert.Equal(1L, Sql("SELECT COUNT(*) FROM license WHERE software_name = '" + soft + "'"));
     }

@@ -72,6 +72,7 @@ namespace WindowsFormsApplication1
                     cells["vendor"].Value.ToString(), cells["machine_name"].Value.ToString(), cells["license_id"].Value.ToString(),
                     cells["software_id"].Value.ToString(), cells["machine_id"].Value.ToString(), cells["id"].Value.ToString());
                 license_window.ShowDialog(this);
+                Enabled = true; // Mono leaves the owner disabled when a modal window hides itself, as Cancel and Ok do
             }
         }
     }
